@@ -28,7 +28,7 @@ namespace ArcGISProCommon.Tests
         public void SaveToStreamAndLoadBack()
         {
             SettingsManager manager = new SettingsManager();
-            Settings saved = new Settings { Units = 2, PointCountLimit = 500, UserName = "ann", ChimpUrl = "http://localhost/api/", NodeId = "node" };
+            Settings saved = new Settings { UserName = "ann", ChimpUrl = "http://localhost/api/", NodeId = "node" };
 
             using (MemoryStream stream = new MemoryStream())
             {
@@ -40,8 +40,6 @@ namespace ArcGISProCommon.Tests
 
                 stream.Position = 0;
                 Settings loaded = manager.LoadSettings(stream);
-                Assert.Equal(2, loaded.Units);
-                Assert.Equal(500, loaded.PointCountLimit);
                 Assert.Equal("ann", loaded.UserName);
                 Assert.Equal("http://localhost/api/", loaded.ChimpUrl);
             }
